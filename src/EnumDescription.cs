@@ -31,12 +31,11 @@ namespace Li.CreateFile
         }
         public static void Init_Combox(ComboBox cbx, ValueType myEnum)
         {
-            // Lists the IMyEnum type; the myEnum argument is never read.
-            Array myEnums = Enum.GetValues(typeof(IMyEnum));
+            Array myEnums = Enum.GetValues(myEnum.GetType());
             DataTable dt = new DataTable();
             dt.Columns.Add("String", Type.GetType("System.String"));
             dt.Columns.Add("Value", typeof(Int32));
-            foreach (IMyEnum myEnum2 in myEnums)
+            foreach (Enum myEnum2 in myEnums)
             {
                 string description = EnumDescription.GetEnumDesc(myEnum2);
                 DataRow _row = dt.NewRow();

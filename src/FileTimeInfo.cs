@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 
-namespace Li.CreateFile
+namespace Li.CreateFile.MyClass
 {
     /// <summary>
     /// Picks the newest file in one folder whose full path contains a given text, compared without

@@ -73,6 +73,7 @@ namespace Li.CreateFile
             this.txtFileSize.Size = new System.Drawing.Size(100, 21);
             this.txtFileSize.TabIndex = 1;
             this.txtFileSize.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtOnlyInputNumber_KeyPress);
+            this.txtFileSize.TextChanged += new System.EventHandler(this.txtFileSize_TextChanged);
             // 
             // cbxFileUnit
             // 

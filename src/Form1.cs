@@ -35,10 +35,7 @@ namespace Li.CreateFile
                 // e.g. 10 grows to 11, then 12 on the next start.
                 SaveFileSize();
             }
-            if (cbIsIncreasing.Checked)//若文件递增
-            {
-                txtCreateFileRuleName.Text = CreateFileName(txtFileName.Text, cbIsIncreasing.Checked, cbxCreateNameRule);
-            }
+            txtCreateFileRuleName.Text = CreateFileName(txtFileName.Text, cbIsIncreasing.Checked, cbxCreateNameRule);
             if (cbIsAutoSaveConfig.Checked)
             {
                 SaveConfig();
@@ -377,7 +374,7 @@ namespace Li.CreateFile
 
         private void txtFileSize_TextChanged(object sender, EventArgs e)
         {
-            Regex regextxt = new Regex(@"^[0-9]{1,}$");
+            Regex regextxt = new Regex(@"^[0-9]*$");
             if (!regextxt.IsMatch(((TextBox)sender).Text))
             {
                 MessageBox.Show("请输入数字");

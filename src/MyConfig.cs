@@ -37,11 +37,11 @@ namespace Li.CreateFile
         }
 
         /// <summary>
-        /// The selected value is discarded here, so this call only saves and refreshes the file.
+        /// Returns the stored value of the key read fresh from the file.
         /// </summary>
-        public static void SelectAppSetting(string key, string value)
+        public static string SelectAppSetting(string key, string value)
         {
-            ADUSS(MyConfigHandle.select, key, value);
+            return ADUSS(MyConfigHandle.select, key, value);
         }
         public static void UpdateAppSetting(string key, string value)
         {
@@ -103,7 +103,7 @@ namespace Li.CreateFile
             {
                 return tagStr;
             }
-            // Every branch ends in a save and refresh, including select and an unknown handle.
+            // Every branch but select ends in a save and refresh, including an unknown handle.
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigPath);
             switch (handle)
             {
@@ -121,9 +121,9 @@ namespace Li.CreateFile
                     config.AppSettings.Settings.Add(key, value);
                     break;
                 case MyConfigHandle.select:
-                    // Throws NullReferenceException when the key is absent.
-                    tagStr = config.AppSettings.Settings[key].Value; ;
-                    break;
+                    // Throws NullReferenceException when the key is absent. Returns before the save,
+                    // which under Mono drops an appSettings section that was read but not changed.
+                    return config.AppSettings.Settings[key].Value;
                 case MyConfigHandle.set:
                     // Throws NullReferenceException when the key is absent; use update to create
                     // it.
