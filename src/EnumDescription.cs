@@ -13,9 +13,13 @@ namespace Li.CreateFile
         /// </summary>
         public static string GetEnumDesc(Enum e)
         {
-            // A combined flags value or an undefined number has no matching field, so EnumInfo is
-            // null and the next line throws.
+            // A combined flags value or an undefined number has no matching field, so its text is
+            // returned.
             FieldInfo EnumInfo = e.GetType().GetField(e.ToString());
+            if (EnumInfo == null)
+            {
+                return e.ToString();
+            }
 
             DescriptionAttribute[] EnumAttributes = (DescriptionAttribute[])EnumInfo.GetCustomAttributes(typeof(DescriptionAttribute), false);
 

@@ -70,7 +70,7 @@ namespace Li.CreateFile
             //文件后格式
             string[] a = filename.Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);
             string extname = string.Empty;
-            if (a.Length > 0)
+            if (a.Length > 1)
             {
                 extname = a[a.Length - 1];
                 filename = filename.Replace("." + extname, "");
@@ -84,7 +84,8 @@ namespace Li.CreateFile
                     break;
                 case MyEnumCreateNameRule.数字递增:
                     // Number rule: the newest file starting with "name-" supplies the last number,
-                    // e.g. "hello word-3.txt" splits to "3" and "txt", so the next is 4.
+                    // e.g. "hello word-3.txt" splits to "3" and "txt", and "hello word-3" to "3", so the
+                    // next is 4.
                     MyFileInfo model = MyFileInfo.GetLatestFileTimeInfo(getFilePath(), string.Format("{0}-", filename));
                     int num = 1;
                     if (model != null)
@@ -92,7 +93,7 @@ namespace Li.CreateFile
                         string[] b = model.FileName.Split(new string[] { filename, "-", "." }, StringSplitOptions.RemoveEmptyEntries);
                         // Convert.ToInt32 throws a FormatException if the part after the dash is
                         // not a number.
-                        num = b.Length >= 2 ? Convert.ToInt32(b[0]) + 1 : 1;
+                        num = b.Length >= (string.IsNullOrEmpty(extname) ? 1 : 2) ? Convert.ToInt32(b[0]) + 1 : 1;
                     }
                     filename = string.Format("{0}-{1}", filename, num);
                     break;
@@ -238,11 +239,14 @@ namespace Li.CreateFile
                     {
                         switch ((MyEnumFileUnit)cbxFileUnit.SelectedIndex)
                         {
+                            case MyEnumFileUnit.KB:
+                                fileSize += getFileLongFileUnit(incValue, (MyEnumFileUnit)cbxFileUnit2.SelectedIndex) / 1024;
+                                break;
                             case MyEnumFileUnit.MB:
-                                fileSize += incValue * 1024;
+                                fileSize += getFileLongFileUnit(incValue, (MyEnumFileUnit)cbxFileUnit2.SelectedIndex) / 1024 / 1024;
                                 break;
                             case MyEnumFileUnit.GB:
-                                fileSize += incValue / 1024;
+                                fileSize += getFileLongFileUnit(incValue, (MyEnumFileUnit)cbxFileUnit2.SelectedIndex) / 1024 / 1024 / 1024;
                                 break;
 
                         }
@@ -355,11 +359,14 @@ namespace Li.CreateFile
                     {
                         switch ((MyEnumFileUnit)cbxFileUnit.SelectedIndex)
                         {
+                            case MyEnumFileUnit.KB:
+                                lFileSize += getFileLongFileUnit(incValue, (MyEnumFileUnit)cbxFileUnit2.SelectedIndex) / 1024;
+                                break;
                             case MyEnumFileUnit.MB:
-                                lFileSize += incValue * 1024;
+                                lFileSize += getFileLongFileUnit(incValue, (MyEnumFileUnit)cbxFileUnit2.SelectedIndex) / 1024 / 1024;
                                 break;
                             case MyEnumFileUnit.GB:
-                                lFileSize += incValue / 1024;
+                                lFileSize += getFileLongFileUnit(incValue, (MyEnumFileUnit)cbxFileUnit2.SelectedIndex) / 1024 / 1024 / 1024;
                                 break;
                         }
                     }

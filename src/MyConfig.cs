@@ -77,9 +77,9 @@ namespace Li.CreateFile
             }
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigPath);
 
-            // The existence check reads the cached settings, not the file opened from ConfigPath,
-            // so the two can disagree when ConfigPath points elsewhere.
-            if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings[key]))
+            // The existence check reads the file opened from ConfigPath, so a key with an empty
+            // value is replaced too.
+            if (config.AppSettings.Settings[key] != null)
             {
                 config.AppSettings.Settings.Remove(key);
             }

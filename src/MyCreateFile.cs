@@ -59,12 +59,11 @@ namespace Li.CreateFile
         /// <param name="readByteLength">每次读取的字节数：BufferSize</param>
         public byte[] ReadBigFile(string filePath, int readByteLength)
         {
-            FileStream fsRead = new FileStream(filePath, FileMode.Open);
+            FileStream fsRead = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
             byte[] readByteContent = new byte[readByteLength];
-            // A single Read may return fewer bytes than asked; the tail of the buffer then stays
-            // zero, and the buffer length is always readByteLength.
-            fsRead.Read(readByteContent, 0, readByteLength);
+            // A single Read may return fewer bytes than asked; the buffer is cut to the bytes read.
+            Array.Resize(ref readByteContent, fsRead.Read(readByteContent, 0, readByteLength));
             fsRead.Close();
             fsRead.Dispose();
             return readByteContent;

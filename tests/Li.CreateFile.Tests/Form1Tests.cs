@@ -73,14 +73,16 @@ namespace Li.CreateFile.Tests
             File.Delete(path);
         }
 
-        [Fact]
-        public void CreateNow_NamesByDate()
+        [Theory]
+        [InlineData("hello word.txt", ".txt")]
+        [InlineData("hello word", "")]
+        public void CreateNow_NamesByDate(string fileName, string extension)
         {
             Form1 form = Start();
-            Fill(form, "hello word.txt", "1");
+            Fill(form, fileName, "1");
             Find<CheckBox>(form, "cbIsIncreasing").Checked = true;
             Find<Button>(form, "button1").PerformClick();
-            string name = "hello word_" + DateTime.Now.ToString("yyyyMMdd") + ".txt";
+            string name = "hello word_" + DateTime.Now.ToString("yyyyMMdd") + extension;
             Assert.Equal(name, Find<TextBox>(form, "txtCreateFileRuleName").Text);
             Assert.Equal(1024, Length(name));
         }
@@ -99,21 +101,32 @@ namespace Li.CreateFile.Tests
             Find<Button>(form, "button1").PerformClick();
             Assert.Equal("demo-8.txt", Find<TextBox>(form, "txtCreateFileRuleName").Text);
             Assert.Equal(1024, Length("demo-8.txt"));
+            // A name without an extension counts on as well.
+            Find<TextBox>(form, "txtFileName").Text = "note";
+            Find<Button>(form, "button1").PerformClick();
+            Thread.Sleep(50);
+            Find<Button>(form, "button1").PerformClick();
+            Assert.Equal(1024, Length("note-2"));
         }
 
         [Theory]
-        [InlineData(0, "10", "5", 15)]
-        [InlineData(1, "200", "10", 220)]
-        public void CreateNow_GrowsTheSizeFirst(int increaseType, string size, string increase, long grown)
+        [InlineData(0, 0, 0, "10", "5", 15)]
+        [InlineData(1, 0, 0, "200", "10", 220)]
+        // Another increase unit is converted to the size's unit: 1 MB is 1024 KB, 2048 KB is 2 MB.
+        [InlineData(0, 0, 1, "10", "1", 1034)]
+        [InlineData(0, 1, 0, "10", "2048", 12)]
+        public void CreateNow_GrowsTheSizeFirst(int increaseType, int unit, int increaseUnit, string size, string increase, long grown)
         {
             Form1 form = Start();
             Fill(form, "demo.txt", size);
             Find<CheckBox>(form, "cbIsIncreaseSize").Checked = true;
             Find<ComboBox>(form, "cbxIncreaseType").SelectedIndex = increaseType;
+            Find<ComboBox>(form, "cbxFileUnit").SelectedIndex = unit;
+            Find<ComboBox>(form, "cbxFileUnit2").SelectedIndex = increaseUnit;
             Find<TextBox>(form, "txtIncreaseValue").Text = increase;
             Find<Button>(form, "button1").PerformClick();
             Assert.Equal(grown.ToString(), Find<TextBox>(form, "txtFileSize").Text);
-            Assert.Equal(grown * 1024, Length("demo.txt"));
+            Assert.Equal(grown * (unit == 0 ? 1024 : 1024 * 1024), Length("demo.txt"));
         }
 
         [Fact]
@@ -161,11 +174,14 @@ namespace Li.CreateFile.Tests
             Assert.Equal(3L * 1024 * 1024, Length("demo.txt"));
         }
 
-        [Fact]
-        public void StartWithSettings_GrowsSavesAndCreatesOncePerStart()
+        [Theory]
+        [InlineData(0, 5, 7)]
+        [InlineData(1, 3 + 2048, 3 + 2 * 2048)]
+        public void StartWithSettings_GrowsSavesAndCreatesOncePerStart(int increaseUnit, long first, long second)
         {
             SaveSettings(form =>
             {
+                Find<ComboBox>(form, "cbxFileUnit2").SelectedIndex = increaseUnit;
                 Find<CheckBox>(form, "cbIsIncreasing").Checked = true;
                 Find<ComboBox>(form, "cbxCreateNameRule").SelectedIndex = 1;
                 Find<CheckBox>(form, "cbIsIncreaseSize").Checked = true;
@@ -175,9 +191,9 @@ namespace Li.CreateFile.Tests
             });
             Run("Li.CreateFile.exe");
             Run("Li.CreateFile.exe");
-            Assert.Equal(5 * 1024, Length("demo-1.txt"));
-            Assert.Equal(7 * 1024, Length("demo-2.txt"));
-            Assert.Equal("7", ConfigurationManager.OpenExeConfiguration(exe).AppSettings.Settings["txtFileSize"].Value);
+            Assert.Equal(first * 1024, Length("demo-1.txt"));
+            Assert.Equal(second * 1024, Length("demo-2.txt"));
+            Assert.Equal(second.ToString(), ConfigurationManager.OpenExeConfiguration(exe).AppSettings.Settings["txtFileSize"].Value);
         }
 
         [Fact]

@@ -19,6 +19,7 @@ namespace Li.CreateFile.Tests
             File.WriteAllText(path, "hello word");
             MyCreateFile reader = new MyCreateFile();
             Assert.Equal(Encoding.ASCII.GetBytes("hell"), reader.ReadBigFile(path, 4));
+            Assert.Equal(Encoding.ASCII.GetBytes("hello word"), reader.ReadBigFile(path, 100));
             Assert.Equal("hello word", reader.ReaderFile(path));
         }
 
