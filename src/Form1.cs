@@ -3,7 +3,6 @@ using Li.CreateFile.MyEnum;
 using System;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using MyFileInfo = Li.CreateFile.MyClass.FileTimeInfo;
 
 namespace Li.CreateFile
 {
@@ -86,7 +85,7 @@ namespace Li.CreateFile
                     // Number rule: the newest file starting with "name-" supplies the last number,
                     // e.g. "hello word-3.txt" splits to "3" and "txt", and "hello word-3" to "3", so the
                     // next is 4.
-                    MyFileInfo model = MyFileInfo.GetLatestFileTimeInfo(getFilePath(), string.Format("{0}-", filename));
+                    FileTimeInfo model = FileTimeInfo.GetLatestFileTimeInfo(getFilePath(), string.Format("{0}-", filename));
                     int num = 1;
                     if (model != null)
                     {
