@@ -29,10 +29,9 @@ namespace Li.CreateFile.MyClass
                     lstFile.Add(new FileTimeInfo() { FileName = info.Name, FilePath = info.FullName, FileCreateTime = info.CreationTime });
                 }
             }
-            var ft1 = lstFile.OrderBy(x => x.FileCreateTime);
             // Returns null when no file matches; ties on creation time keep the last one in
             // listing order.
-            return ft1.LastOrDefault();
+            return lstFile.OrderBy(x => x.FileCreateTime).LastOrDefault();
         }
     }
 }

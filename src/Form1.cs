@@ -138,10 +138,9 @@ namespace Li.CreateFile
             //如果传入进来的文件长度大于0且不是NULL
             if (!string.IsNullOrEmpty(filesize))
             {
-                long lThisFileSize = 0;
                 // The unit always comes from cbxFileUnit, whichever name or size is passed in, and
                 // Convert.ToInt64 throws on non-numeric text.
-                lThisFileSize = getFileLongFileUnit(Convert.ToInt64(filesize), (MyEnumFileUnit)cbxFileUnit.SelectedIndex);
+                long lThisFileSize = getFileLongFileUnit(Convert.ToInt64(filesize), (MyEnumFileUnit)cbxFileUnit.SelectedIndex);
                 filesize += new Random().Next(9999).ToString();
                 MyCreateFile.CreateFixedSizeFile(s_filesSourcePath, lThisFileSize);
             }
@@ -409,10 +408,8 @@ namespace Li.CreateFile
             string filePath = ((TextBox)sender).Text;
             if (!string.IsNullOrEmpty(filePath))
             {
-
-                string openPath = filePath;
                 // Opens the chosen folder in Explorer.
-                System.Diagnostics.Process.Start("explorer.exe", openPath);
+                System.Diagnostics.Process.Start("explorer.exe", filePath);
             }
         }
         #endregion

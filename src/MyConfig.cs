@@ -180,7 +180,7 @@ namespace Li.CreateFile
             {
                 if (key == strKey)
                 {
-                    return config.AppSettings.Settings[strKey].Value.ToString();
+                    return config.AppSettings.Settings[strKey].Value;
                 }
             }
             return null;
